@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -31,6 +32,8 @@ namespace sM1018
         private object mDBPasswordField;
 
         private bool mAutostartField;
+
+        private string mURLField;
 
         private clM1018Step01 step01Field;
         private clM1018Step04 step04Field;
@@ -166,6 +169,19 @@ namespace sM1018
         }
 
         /// <remarks/>
+        public string mURL
+        {
+            get
+            {
+                return this.mURLField;
+            }
+            set
+            {
+                this.mURLField = value;
+            }
+        }
+
+        /// <remarks/>
         public clM1018Step01 Step01
         {
             get
@@ -191,6 +207,39 @@ namespace sM1018
             }
         }
     }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public class clM1018Step01
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public class clM1018Step04
+    {
+
+        private List<clM1018Step04Zoiki> zoikiField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Zoiki")]
+        public List<clM1018Step04Zoiki> Zoiki
+        {
+            get
+            {
+                return this.zoikiField;
+            }
+            set
+            {
+                this.zoikiField = value;
+            }
+        }
+    }
+
     /// <remarks/>
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
