@@ -39,6 +39,7 @@ namespace sM1018
             LoadDrivers(m_Setting);
 
             string mURL = "https://p2.dikaiomata.gr/M1018/#/login";
+            if (!String.IsNullOrEmpty(m_Setting.mURL)) mURL = m_Setting.mURL;
             string elemValue = "";
             int mCount = 0;
 
@@ -94,7 +95,7 @@ namespace sM1018
             clM1018 m_pre = new clM1018();
             string xml = "";
 
-            if (!File.Exists(Application.StartupPath + "\\sample.xml"))
+            if (!File.Exists(Path.Combine(Application.StartupPath, "sample.xml")))
             {
                 string mTest = "Δεν βρέθηκε το αρχείο sample.xml! H εφαρμογή θα τερματιστεί!";
                 mlog(mTest);
@@ -102,7 +103,7 @@ namespace sM1018
                 Application.Exit();
             }
 
-            using (StreamReader reader = new StreamReader(Application.StartupPath + "\\sample.xml"))
+            using (StreamReader reader = new StreamReader(Path.Combine(Application.StartupPath, "sample.xml")))
             {
                 xml = reader.ReadToEnd();
             }
@@ -133,7 +134,7 @@ namespace sM1018
             clM1018ChangePass m_pre = new clM1018ChangePass();
             string xml = "";
 
-            if (!File.Exists(Application.StartupPath + "\\sampleChangePassword.xml"))
+            if (!File.Exists(Path.Combine(Application.StartupPath, "sampleChangePassword.xml")))
             {
                 string mTest = "Δεν βρέθηκε το αρχείο sampleChangePassword.xml! H εφαρμογή θα τερματιστεί!";
                 mlog(mTest);
@@ -141,7 +142,7 @@ namespace sM1018
                 Application.Exit();
             }
 
-            using (StreamReader reader = new StreamReader(Application.StartupPath + "\\sampleChangePassword.xml"))
+            using (StreamReader reader = new StreamReader(Path.Combine(Application.StartupPath, "sampleChangePassword.xml")))
             {
                 xml = reader.ReadToEnd();
             }
