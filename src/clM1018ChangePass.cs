@@ -27,6 +27,8 @@ namespace sM1018
 
         private bool mAutostartField;
 
+        private string mURLField;
+
         private List<clM1018ChangePassUser> userField;
 
         /// <remarks/>
@@ -130,6 +132,19 @@ namespace sM1018
             set
             {
                 this.mAutostartField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string mURL
+        {
+            get
+            {
+                return this.mURLField;
+            }
+            set
+            {
+                this.mURLField = value;
             }
         }
 

@@ -47,6 +47,7 @@ namespace sM1018
             this.btnChangePasswords.TabIndex = 1;
             this.btnChangePasswords.Text = "Change passwords";
             this.btnChangePasswords.UseVisualStyleBackColor = true;
+            this.btnChangePasswords.Click += new System.EventHandler(this.btnChangePasswords_Click);
             // 
             // btnTest
             // 

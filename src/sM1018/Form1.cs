@@ -34,33 +34,15 @@ namespace sM1018
         private void btnStart_Click(object sender, EventArgs e)
         {
             clM1018 m_Setting = LoadSettings();
-            string elscript = "";
 
             LoadDrivers(m_Setting);
 
-            string mURL = "https://p2.dikaiomata.gr/M1018/#/login";
-            if (!String.IsNullOrEmpty(m_Setting.mURL)) mURL = m_Setting.mURL;
             string elemValue = "";
             int mCount = 0;
 
             mlog("Procedure Started");
 
-            driver.Navigate().GoToUrl(mURL);
-
-            mDelay(m_Setting.mSpeed);
-            var lstCtrl = wait.Until(d => d.FindElement(By.Id("emailForLogin")));
-            elscript = setValueOfElement("#emailForLogin", m_Setting.mUsername);
-            js.ExecuteScript(elscript);
-            Thread.Sleep((int)m_Setting.mSpeed);
-
-            
-            var lstCtrl2 = wait.Until(d => d.FindElement(By.Id("passwordForLogin")));
-            elscript = setValueOfElement("#passwordForLogin", m_Setting.mPassword);
-            js.ExecuteScript(elscript);
-            Thread.Sleep((int)m_Setting.mSpeed);
-
-            var lstCtrl3 = wait.Until(d => d.FindElement(By.Id("not-logged-in")).FindElement(By.TagName("button")));
-            lstCtrl3.Click();
+            mLogin(m_Setting.mURL, m_Setting.mSpeed, m_Setting.mUsername, m_Setting.mPassword);
 
  
             var lstCtrl4 = wait.Until(d => d.FindElement(By.Id("GlobalsFrm")).FindElement(By.TagName("table"))
@@ -86,6 +68,62 @@ namespace sM1018
                 mlog(element.Text);
             }
 
+        }
+
+        private void btnChangePasswords_Click(object sender, EventArgs e)
+        {
+            clM1018ChangePass m_Setting = LoadChangePasswordSettings();
+            string elscript = "";
+
+            LoadDriversChangePassword(m_Setting);
+
+            mlog("Procedure Started");
+
+            foreach (var mUser in m_Setting.User)
+            {
+                mLogin(m_Setting.mURL, m_Setting.mSpeed, mUser.userEmail, mUser.oldPassword);
+
+                var lstCtrl4 = wait.Until(d => d.FindElement(By.Id("ChangePassword")));
+                lstCtrl4.Click();
+
+                var lstCtrl5 = wait.Until(d => d.FindElement(By.Id("ChangePasswordFrm")).FindElement(By.TagName("button")));
+                elscript = setValueOfElement("#oldPassword", mUser.oldPassword);
+                js.ExecuteScript(elscript);
+                elscript = setValueOfElement("#newPassword", mUser.newPassword);
+                js.ExecuteScript(elscript);
+                elscript = setValueOfElement("#confirmPassword", mUser.newPassword);
+                js.ExecuteScript(elscript);
+                Thread.Sleep((int)m_Setting.mSpeed);
+                lstCtrl5.Click();
+
+                var lstCtrl6 = wait.Until(d => d.FindElement(By.Id("ChangePasswordResult")));
+                mlog(mUser.userEmail + " " + lstCtrl6.Text);
+            }
+        }
+
+        private void mLogin(string aURL, ushort aSpeed, string aUsername, string aPassword)
+        {
+            string elscript = "";
+
+            string mURL = "https://p2.dikaiomata.gr/M1018/#/login";
+            if (!String.IsNullOrEmpty(aURL)) mURL = aURL;
+
+            driver.Navigate().GoToUrl(mURL);
+
+            mDelay(aSpeed);
+            var lstCtrl = wait.Until(d => d.FindElement(By.Id("emailForLogin")));
+            elscript = setValueOfElement("#emailForLogin", aUsername);
+            js.ExecuteScript(elscript);
+            Thread.Sleep((int)aSpeed);
+
+            
+            var lstCtrl2 = wait.Until(d => d.FindElement(By.Id("passwordForLogin")));
+            elscript = setValueOfElement("#passwordForLogin", aPassword);
+            js.ExecuteScript(elscript);
+            Thread.Sleep((int)aSpeed);
+
+            var lstCtrl3 = wait.Until(d => d.FindElement(By.Id("not-logged-in")).FindElement(By.TagName("button")));
+            lstCtrl3.Click();
         }
 
         
