@@ -37,6 +37,33 @@ namespace sM1018
             }
         }
 
+        [Fact]
+        public void ChangePasswordsChangesEachListedUsersPassword()
+        {
+            string mUsers = Path.GetTempFileName();
+            File.WriteAllText(mUsers, "user1@example.com old1\nuser2@example.com old2\n");
+            Process mPortal = StartPortal(mUsers, out string mURL);
+            var form = new sM1018();
+            try
+            {
+                File.WriteAllText(Path.Combine(mStartupPath, "sampleChangePassword.xml"),
+                    "<clM1018ChangePass><mBrowser>chrome</mBrowser><mSpeed>200</mSpeed><mURL>" + mURL + "</mURL>"
+                    + "<User><userEmail>user1@example.com</userEmail><oldPassword>old1</oldPassword><newPassword>new1</newPassword></User>"
+                    + "<User><userEmail>user2@example.com</userEmail><oldPassword>old2</oldPassword><newPassword>new2</newPassword></User>"
+                    + "</clM1018ChangePass>");
+
+                string log = Click(form, "btnChangePasswords");
+
+                Assert.Equal("user1@example.com new1\nuser2@example.com new2\n", File.ReadAllText(mUsers));
+                Assert.Contains("user1@example.com Ο κωδικός πρόσβασης άλλαξε", log);
+                Assert.Contains("user2@example.com Ο κωδικός πρόσβασης άλλαξε", log);
+            }
+            finally
+            {
+                Quit(form, mPortal, mUsers);
+            }
+        }
+
         static Process StartPortal(string mUsers, out string mURL)
         {
             string mScript = Path.GetFullPath(Path.Combine(mStartupPath, "../../../../../stubs/m1018-portal/portal.py"));
