@@ -215,6 +215,8 @@ namespace sM1018
             chromeDriverService.SuppressInitialDiagnosticInformation = true;
             chromeDriverService.HideCommandPromptWindow = true;
 
+            if (driver != null) driver.Quit();
+
             if (m_pre.mBrowser == "chrome")
             {
                 driver = new ChromeDriver(chromeDriverService, options);
@@ -243,6 +245,8 @@ namespace sM1018
             var chromeDriverService = ChromeDriverService.CreateDefaultService();
             chromeDriverService.SuppressInitialDiagnosticInformation = true;
             chromeDriverService.HideCommandPromptWindow = true;
+
+            if (driver != null) driver.Quit();
 
             if (m_pre.mBrowser == "chrome")
             {

@@ -30,6 +30,12 @@ namespace sM1018
                 Assert.Contains("Procedure Started", log);
                 foreach (string section in new[] { "Στοιχεία Δικαιούχου", "Εκμεταλλεύσεις", "Ζωικό Κεφάλαιο", "Υποβολή" })
                     Assert.Contains(section, log);
+
+                // a second Start quits the first browser instead of leaving it running
+                IWebDriver mFirst = Driver(form);
+                Click(form, "btnStart");
+                Assert.NotSame(mFirst, Driver(form));
+                Assert.ThrowsAny<Exception>(() => mFirst.Url);
             }
             finally
             {
@@ -83,10 +89,14 @@ namespace sM1018
             return form.Controls.Find("txtLog", true)[0].Text;
         }
 
+        static IWebDriver Driver(sM1018 form)
+        {
+            return (IWebDriver)typeof(sM1018).GetField("driver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         static void Quit(sM1018 form, Process mPortal, string mUsers)
         {
-            var driver = (IWebDriver)typeof(sM1018).GetField("driver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            driver?.Quit();
+            Driver(form)?.Quit();
             form.Dispose();
             mPortal.Kill();
             File.Delete(mUsers);
