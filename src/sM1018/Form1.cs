@@ -93,7 +93,7 @@ namespace sM1018
                 js.ExecuteScript(elscript);
                 elscript = setValueOfElement("#confirmPassword", mUser.newPassword);
                 js.ExecuteScript(elscript);
-                Thread.Sleep((int)m_Setting.mSpeed);
+                Thread.Sleep(m_Setting.mSpeed);
                 lstCtrl5.Click();
 
                 var lstCtrl6 = wait.Until(d => d.FindElement(By.Id("ChangePasswordResult")));
@@ -114,13 +114,13 @@ namespace sM1018
             var lstCtrl = wait.Until(d => d.FindElement(By.Id("emailForLogin")));
             elscript = setValueOfElement("#emailForLogin", aUsername);
             js.ExecuteScript(elscript);
-            Thread.Sleep((int)aSpeed);
+            Thread.Sleep(aSpeed);
 
             
             var lstCtrl2 = wait.Until(d => d.FindElement(By.Id("passwordForLogin")));
             elscript = setValueOfElement("#passwordForLogin", aPassword);
             js.ExecuteScript(elscript);
-            Thread.Sleep((int)aSpeed);
+            Thread.Sleep(aSpeed);
 
             var lstCtrl3 = wait.Until(d => d.FindElement(By.Id("not-logged-in")).FindElement(By.TagName("button")));
             lstCtrl3.Click();
