@@ -37,9 +37,6 @@ namespace sM1018
 
             LoadDrivers(m_Setting);
 
-            string elemValue = "";
-            int mCount = 0;
-
             mlog("Procedure Started");
 
             mLogin(m_Setting.mURL, m_Setting.mSpeed, m_Setting.mUsername, m_Setting.mPassword);
@@ -111,13 +108,13 @@ namespace sM1018
             driver.Navigate().GoToUrl(mURL);
 
             mDelay(aSpeed);
-            var lstCtrl = wait.Until(d => d.FindElement(By.Id("emailForLogin")));
+            wait.Until(d => d.FindElement(By.Id("emailForLogin")));
             elscript = setValueOfElement("#emailForLogin", aUsername);
             js.ExecuteScript(elscript);
             Thread.Sleep(aSpeed);
 
             
-            var lstCtrl2 = wait.Until(d => d.FindElement(By.Id("passwordForLogin")));
+            wait.Until(d => d.FindElement(By.Id("passwordForLogin")));
             elscript = setValueOfElement("#passwordForLogin", aPassword);
             js.ExecuteScript(elscript);
             Thread.Sleep(aSpeed);
