@@ -132,9 +132,9 @@ namespace sM1018
 
             if (!File.Exists(Path.Combine(Application.StartupPath, "sample.xml")))
             {
-                string mTest = "Δεν βρέθηκε το αρχείο sample.xml! H εφαρμογή θα τερματιστεί!";
-                mlog(mTest);
-                MessageBox.Show(mTest, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string mMessage = "Δεν βρέθηκε το αρχείο sample.xml! H εφαρμογή θα τερματιστεί!";
+                mlog(mMessage);
+                MessageBox.Show(mMessage, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
             }
 
@@ -154,9 +154,9 @@ namespace sM1018
                 catch (Exception ex)
                 {
                     mlog(ex.Message);
-                    string mTest = "Tο αρχείο sample.xml δεν έχει την αναμενόμενη μορφή!" + Environment.NewLine + ex.Message + Environment.NewLine
+                    string mMessage = "Tο αρχείο sample.xml δεν έχει την αναμενόμενη μορφή!" + Environment.NewLine + ex.Message + Environment.NewLine
                                 + "H εφαρμογή θα τερματιστεί!";
-                    MessageBox.Show(mTest, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(mMessage, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Application.Exit(); throw;
                 }
             }
@@ -171,9 +171,9 @@ namespace sM1018
 
             if (!File.Exists(Path.Combine(Application.StartupPath, "sampleChangePassword.xml")))
             {
-                string mTest = "Δεν βρέθηκε το αρχείο sampleChangePassword.xml! H εφαρμογή θα τερματιστεί!";
-                mlog(mTest);
-                MessageBox.Show(mTest, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string mMessage = "Δεν βρέθηκε το αρχείο sampleChangePassword.xml! H εφαρμογή θα τερματιστεί!";
+                mlog(mMessage);
+                MessageBox.Show(mMessage, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
             }
 
@@ -193,9 +193,9 @@ namespace sM1018
                 catch (Exception ex)
                 {
                     mlog(ex.Message);
-                    string mTest = "Tο αρχείο sampleChangePassword.xml δεν έχει την αναμενόμενη μορφή!" + Environment.NewLine + ex.Message + Environment.NewLine
+                    string mMessage = "Tο αρχείο sampleChangePassword.xml δεν έχει την αναμενόμενη μορφή!" + Environment.NewLine + ex.Message + Environment.NewLine
                                 + "H εφαρμογή θα τερματιστεί!";
-                    MessageBox.Show(mTest, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(mMessage, "Προσοχή!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Application.Exit(); throw;
                 }
             }
