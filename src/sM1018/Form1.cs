@@ -42,25 +42,25 @@ namespace sM1018
             mLogin(m_Setting.mURL, m_Setting.mSpeed, m_Setting.mUsername, m_Setting.mPassword);
 
  
-            var lstCtrl4 = wait.Until(d => d.FindElement(By.Id("GlobalsFrm")).FindElement(By.TagName("table"))
+            var elemCallButton = wait.Until(d => d.FindElement(By.Id("GlobalsFrm")).FindElement(By.TagName("table"))
                                                                    .FindElement(By.TagName("button"))                                        
                                         );
-            lstCtrl4.Click();
+            elemCallButton.Click();
 
 
-            var lstCtrl5 = wait.Until(d => d.FindElement(By.Id("Call_Id")).FindElement(By.ClassName("LovButtonsArea"))
+            var elemFirstCallButton = wait.Until(d => d.FindElement(By.Id("Call_Id")).FindElement(By.ClassName("LovButtonsArea"))
                                             .FindElements(By.TagName("button")).FirstOrDefault()
                                                                    );
-            lstCtrl5.Click();
+            elemFirstCallButton.Click();
 
 
-            var lstCtrl6 = wait.Until(d => d.FindElement(By.Id("GlobalsFrm")).FindElement(By.ClassName("saveCancel"))
+            var elemSaveButton = wait.Until(d => d.FindElement(By.Id("GlobalsFrm")).FindElement(By.ClassName("saveCancel"))
                                                                    .FindElements(By.TagName("button")).FirstOrDefault()
                                                                    );
-            lstCtrl6.Click();
+            elemSaveButton.Click();
 
-            var lstCtrl7 = wait.Until(d => d.FindElement(By.Id("NpNavigation")).FindElements(By.TagName("button")).ToList());
-            foreach (var element in lstCtrl7)
+            var lstSections = wait.Until(d => d.FindElement(By.Id("NpNavigation")).FindElements(By.TagName("button")).ToList());
+            foreach (var element in lstSections)
             {
                 mlog(element.Text);
             }
@@ -80,10 +80,10 @@ namespace sM1018
             {
                 mLogin(m_Setting.mURL, m_Setting.mSpeed, mUser.userEmail, mUser.oldPassword);
 
-                var lstCtrl4 = wait.Until(d => d.FindElement(By.Id("ChangePassword")));
-                lstCtrl4.Click();
+                var elemChangePasswordButton = wait.Until(d => d.FindElement(By.Id("ChangePassword")));
+                elemChangePasswordButton.Click();
 
-                var lstCtrl5 = wait.Until(d => d.FindElement(By.Id("ChangePasswordFrm")).FindElement(By.TagName("button")));
+                var elemSubmitButton = wait.Until(d => d.FindElement(By.Id("ChangePasswordFrm")).FindElement(By.TagName("button")));
                 elscript = setValueOfElement("#oldPassword", mUser.oldPassword);
                 js.ExecuteScript(elscript);
                 elscript = setValueOfElement("#newPassword", mUser.newPassword);
@@ -91,10 +91,10 @@ namespace sM1018
                 elscript = setValueOfElement("#confirmPassword", mUser.newPassword);
                 js.ExecuteScript(elscript);
                 Thread.Sleep(m_Setting.mSpeed);
-                lstCtrl5.Click();
+                elemSubmitButton.Click();
 
-                var lstCtrl6 = wait.Until(d => d.FindElement(By.Id("ChangePasswordResult")));
-                mlog(mUser.userEmail + " " + lstCtrl6.Text);
+                var elemResult = wait.Until(d => d.FindElement(By.Id("ChangePasswordResult")));
+                mlog(mUser.userEmail + " " + elemResult.Text);
             }
         }
 
@@ -119,8 +119,8 @@ namespace sM1018
             js.ExecuteScript(elscript);
             Thread.Sleep(aSpeed);
 
-            var lstCtrl3 = wait.Until(d => d.FindElement(By.Id("not-logged-in")).FindElement(By.TagName("button")));
-            lstCtrl3.Click();
+            var elemLoginButton = wait.Until(d => d.FindElement(By.Id("not-logged-in")).FindElement(By.TagName("button")));
+            elemLoginButton.Click();
         }
 
         
